@@ -1,0 +1,9 @@
+namespace Birthday
+{
+    class ToDo
+    {
+        public void Remember()
+        {
+        }
+    }
+}
