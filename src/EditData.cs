@@ -73,6 +73,8 @@ namespace Birthday
                 allList.Add(newItem);
             }
             dataGrid.DataSource = allList;
+            // Kept in step with the table, so a person saved here is opened, not the placeholder.
+            Constants.NoHits = allList.Count == 0;
             _db.Dispose();
         }
 

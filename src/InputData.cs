@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace Birthday
@@ -21,8 +22,7 @@ namespace Birthday
             TTName.InitialDelay = 10;
             TTName.ReshowDelay = 50;
 
-            // Shown as day-month-year; DateTime.Parse reads it back with the current culture's
-            // rules when saving.
+            // Shown as day-month-year, and read back in that format whatever the language.
             TBBorn.Text = person.Born.ToString("dd-MM-yyyy");
             TTBorn.SetToolTip(TBBorn, Properties.strings.InputBorn);
             TTBorn.InitialDelay = 10;
@@ -43,9 +43,9 @@ namespace Birthday
             {
                 // access to db
                 BDayDB bDayDB = new BDayDB();
-                // DateTime.Parse throws FormatException on text it cannot read as a date; nothing
+                // ParseExact throws FormatException on text it cannot read as a date; nothing
                 // here catches it.
-                bd.Born = DateTime.Parse(TBBorn.Text);
+                bd.Born = DateTime.ParseExact(TBBorn.Text, "d-M-yyyy", CultureInfo.InvariantCulture);
                 bd.Comment = TBComment.Text;
                 bd.Name = TBName.Text;
                 // Update db
@@ -66,7 +66,7 @@ namespace Birthday
             {
                 // access to db
                 BDayDB bDayDB = new BDayDB();
-                bd.Born = DateTime.Parse(TBBorn.Text);
+                bd.Born = DateTime.ParseExact(TBBorn.Text, "d-M-yyyy", CultureInfo.InvariantCulture);
                 bd.Comment = TBComment.Text;
                 bd.Name = TBName.Text;
                 // Update db
@@ -78,7 +78,7 @@ namespace Birthday
             // the next save inserts a new row instead of overwriting this one.
             bd.Id = 0;
             // The entity and the text box get the same placeholder date so they start out alike.
-            bd.Born = DateTime.Parse("01-01-1001");
+            bd.Born = new DateTime(1001, 1, 1);
             bd.Comment = "";
             bd.Name = "";
             TBBorn.Text = "01-01-1001";

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -27,6 +28,8 @@ namespace Birthday
         private ToolStripMenuItem changeLanguageToolStripMenuItem;
         private ToolStripMenuItem functionalityToolStripMenuItem;
         private ToolStripMenuItem clearTheDatabaseToolStripMenuItem;
+        private ToolStripMenuItem enterLicenseKeyToolStripMenuItem;
+        private ToolStripMenuItem getLicenseKeyToolStripMenuItem;
         private IContainer components = null;
 
         public VALMETROBirthday()
@@ -74,12 +77,12 @@ namespace Birthday
 
             foreach (var item in allListing)
             {
-                var number = item.Born.DayOfYear;
-                var today = System.DateTime.Today.DayOfYear;
-                var difference = number - today;
+                var number = item.Born.AddYears(System.DateTime.Today.Year - item.Born.Year);
+                var today = System.DateTime.Today;
+                var difference = (number - today).Days;
 
-                // The window is measured in day of year within the current year. A birthday whose
-                // day of year is before today's is skipped rather than counted toward next year.
+                // The window is measured in days to this year's birthday. A birthday earlier this
+                // year is skipped rather than counted toward next year.
                 if (difference > Constants.ShowNumberODays) continue;
                 if (difference < 0) continue;
                 todaysHits.Add(item);
@@ -91,7 +94,11 @@ namespace Birthday
 
             var transformHits = TransformList(todaysHits);
 
+            // Mono's ListBox selects an item when its DataSource is set, which SelectionMode.None
+            // refuses, so the list is bound with selection allowed for that moment.
+            ListBox1.SelectionMode = SelectionMode.One;
             ListBox1.DataSource = transformHits;
+            ListBox1.SelectionMode = SelectionMode.None;
         }
 
         private static List<string> TransformList(List<BDay> hits)
@@ -99,9 +106,9 @@ namespace Birthday
             var transList = new List<string>();
             foreach (BDay h in hits)
             {
-                var number = h.Born.DayOfYear;
-                var today = System.DateTime.Today.DayOfYear;
-                var difference = number - today;
+                var number = h.Born.AddYears(System.DateTime.Today.Year - h.Born.Year);
+                var today = System.DateTime.Today;
+                var difference = (number - today).Days;
                 // The day count is shown as two characters: 7 gives "07" then " 7", 0 gives " 0",
                 // and 12 stays "12".
                 var numi = string.Format("{0:00}", difference);
@@ -125,7 +132,7 @@ namespace Birthday
                 // Age is the plain year difference, which is the age reached on this year's
                 // birthday.
                 var aar = System.DateTime.Today.Year - h.Born.Year; 
-                // Month names exist only for "da", "en" and "se". Any other language code gives
+                // Month names exist only for "da", "en" and "sv". Any other language code gives
                 // "".
                 var mname = SetMname(h.Born, Thread.CurrentThread.CurrentCulture.TwoLetterISOLanguageName);
                 
@@ -219,13 +226,13 @@ namespace Birthday
                             return "December";
                     }
                     break;
-                case "se":
+                case "sv":
                     switch (month)
                     {
                         case 1:
-                            return "January";
+                            return "Januari";
                         case 2:
-                            return "February";
+                            return "Februari";
                         case 3:
                             return "Mars";
                         case 4:
@@ -403,9 +410,9 @@ namespace Birthday
                 }
                 if (konfigurationdate != null)
                 {
-                    // The expiry is moved 160 years ahead and stored as text in the current
-                    // culture's date format.
-                    konfigurationdate.KeyValue = Convert.ToString(System.DateTime.Today.AddYears(160));
+                    // The expiry is moved 160 years ahead and stored as text in the invariant
+                    // culture, as the start reads it.
+                    konfigurationdate.KeyValue = Convert.ToString(System.DateTime.Today.AddYears(160), CultureInfo.InvariantCulture);
                     _db.Update(konfigurationdate);
                     _db.SaveChanges();
                 }
@@ -480,6 +487,7 @@ namespace Birthday
                 _db1.BirthDays.RemoveRange(todaysHits);
                 _db1.SaveChanges();
                 _db1.Dispose();
+                FindTodaysHits(ref listBox1);
             }
 
         }
@@ -509,6 +517,8 @@ namespace Birthday
             this.aboutToolStripMenuItem = new ToolStripMenuItem();
             this.donateToolStripMenuItem = new ToolStripMenuItem();
             this.clearTheDatabaseToolStripMenuItem = new ToolStripMenuItem();
+            this.enterLicenseKeyToolStripMenuItem = new ToolStripMenuItem();
+            this.getLicenseKeyToolStripMenuItem = new ToolStripMenuItem();
             this.functionalityToolStripMenuItem = new ToolStripMenuItem();
             this.listBox1 = new ListBox();
             this.menuStrip1.SuspendLayout();
@@ -578,7 +588,9 @@ namespace Birthday
             this.cSVFileFormatToolStripMenuItem,
             this.aboutToolStripMenuItem,
             this.donateToolStripMenuItem,
-            this.clearTheDatabaseToolStripMenuItem});
+            this.clearTheDatabaseToolStripMenuItem,
+            this.enterLicenseKeyToolStripMenuItem,
+            this.getLicenseKeyToolStripMenuItem});
             this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
             // 
             // cSVFileFormatToolStripMenuItem
@@ -604,6 +616,18 @@ namespace Birthday
             resources.ApplyResources(this.clearTheDatabaseToolStripMenuItem, "clearTheDatabaseToolStripMenuItem");
             this.clearTheDatabaseToolStripMenuItem.Name = "clearTheDatabaseToolStripMenuItem";
             this.clearTheDatabaseToolStripMenuItem.Click += new EventHandler(this.ClearTheDatabaseToolStripMenuItem_Click);
+            // 
+            // enterLicenseKeyToolStripMenuItem
+            // 
+            resources.ApplyResources(this.enterLicenseKeyToolStripMenuItem, "enterLicenseKeyToolStripMenuItem");
+            this.enterLicenseKeyToolStripMenuItem.Name = "enterLicenseKeyToolStripMenuItem";
+            this.enterLicenseKeyToolStripMenuItem.Click += new EventHandler(this.EnterLicenseKeyToolStripMenuItem_Click);
+            // 
+            // getLicenseKeyToolStripMenuItem
+            // 
+            resources.ApplyResources(this.getLicenseKeyToolStripMenuItem, "getLicenseKeyToolStripMenuItem");
+            this.getLicenseKeyToolStripMenuItem.Name = "getLicenseKeyToolStripMenuItem";
+            this.getLicenseKeyToolStripMenuItem.Click += new EventHandler(this.GetLicenseKeyToolStripMenuItem_Click);
             // 
             // functionalityToolStripMenuItem
             // 
