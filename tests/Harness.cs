@@ -23,6 +23,7 @@ namespace Birthday.Tests
             var shown = new List<string>();
             var queue = new Queue<Action<Form>>(answers);
             var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            Exception failure = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -31,12 +32,18 @@ namespace Birthday.Tests
                     if (form.GetType().Name == "MessageBoxForm")
                         shown.Add(form.Text + "|" + Field<string>(form, "msgbox_text"));
                     var answer = queue.Count > 0 ? queue.Dequeue() : Cancel;
-                    form.BeginInvoke(answer, form);
+                    // A failed answer closes its dialog, and the test fails once the action returns.
+                    form.BeginInvoke((Action)(() =>
+                    {
+                        try { answer(form); }
+                        catch (Exception x) { failure = failure ?? x; form.Close(); }
+                    }));
                 }
             };
             timer.Start();
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
+            if (failure != null) throw failure;
             Assert.Empty(queue);
             return shown;
         }
@@ -73,6 +80,11 @@ namespace Birthday.Tests
             }
             throw new MissingFieldException(o.GetType().Name, name);
         }
+
+        /// <summary>Clicks row <paramref name="row"/> of EditData's grid as a user does.</summary>
+        public static void ClickRow(Form editData, int row) =>
+            editData.GetType().GetMethod("DataGridView1_CellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(editData, new object[] { null, new DataGridViewCellEventArgs(1, row) });
 
         public static void Click(Form form, string item) => Field<ToolStripMenuItem>(form, item).PerformClick();
 
