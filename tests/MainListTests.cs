@@ -19,9 +19,11 @@ namespace Birthday.Tests
             Assert.Equal(new[] { "\t " + strings.NoBDaysComingUp }, Lines(main));
             main.Dispose();
 
-            // Born in a leap year: its day of year is one more than this year's birthday's.
+            // Born in a leap year: their day of year is one more than this year's birthday's.
             var tomorrow = today.AddDays(1);
+            var yesterday = today.AddDays(-1);
             Add(new BDay("Today", today.AddYears(-30), "c1"), new BDay("Leap", new DateTime(2000, tomorrow.Month, tomorrow.Day), ""),
+                new BDay("Past", new DateTime(2000, yesterday.Month, yesterday.Day), ""),
                 new BDay("Ten", today.AddDays(10).AddYears(-20), ""), new BDay("Later", today.AddDays(20).AddYears(-20), ""));
             main = Program.CreateMainWindow();
             var lines = Lines(main);
