@@ -27,6 +27,8 @@ namespace Birthday
             Location = new Point(width, 200);
             LoadData(ref dataGridView1);
             SetColumns(ref dataGridView1);
+            // Mono's grid generates its columns again when the form loads, so they are set again.
+            Load += (sender, e) => SetColumns(ref dataGridView1);
             // With an empty table there is no row to click, so the input dialog opens at once with
             // a placeholder person.
             if (Constants.NoHits)
