@@ -47,6 +47,7 @@ namespace Birthday.Tests
             Answer(() => Click(main, "editDataToolStripMenuItem"),
                 edit =>
                 {
+                    Assert.False(Field<DataGridView>(edit, "dataGridView1").Columns["Id"].Visible);
                     ClickRow(edit, 0);
                     ClickRow(edit, 1);
                     ClickRow(edit, 1);
