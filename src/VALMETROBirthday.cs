@@ -472,8 +472,7 @@ namespace Birthday
                     , strings.DeleteDBHeader
                     , MessageBoxButtons.OKCancel, MessageBoxIcon.Information).Equals(DialogResult.OK))
             {
-                // Stub entities carrying only Id let a second context delete by key. Attaching
-                // them to the shared context, which already tracks those rows, would conflict.
+                // Stub entities carrying only Id let a second context delete by key.
                 var todaysHits = new List<BDay>();
                 var allList = _db.BirthDays.OrderBy(b => b.Born).ThenBy(b => b.Name);
                 foreach (var all in allList)
