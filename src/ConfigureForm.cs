@@ -36,8 +36,7 @@ namespace Birthday
         /// </summary>
         private void BTOK_Click(object sender, EventArgs e)
         {
-            if (!ReadValue(TBShowDays, strings.ShowNoODayTT1 + strings.ShowNoODayTT2, out var days)
-                || !ReadValue(TBShutDownDelay, strings.ShutDownDelayTT, out var delay))
+            if (!ReadValue(TBShowDays, out var days) || !ReadValue(TBShutDownDelay, out var delay))
                 return;
             using (var db = new BDayDB())
             {
@@ -49,11 +48,14 @@ namespace Birthday
             Close();
         }
 
-        private static bool ReadValue(TextBox box, string help, out int value)
+        /// <summary>
+        /// An invalid value shows the message followed by its box's tooltip.
+        /// </summary>
+        private bool ReadValue(TextBox box, out int value)
         {
             if (int.TryParse(box.Text, out value) && value >= 0)
                 return true;
-            MessageBox.Show(strings.ShutDownValueInvalid + help
+            MessageBox.Show(strings.ShutDownValueInvalid + TTConfigure.GetToolTip(box)
                 , strings.Error
                 , MessageBoxButtons.OK, MessageBoxIcon.Error);
             return false;
