@@ -39,7 +39,7 @@ namespace Birthday
         /// </summary>
         private void BTSave_Click(object sender, EventArgs e)
         {
-            if (TBName.Text != bd.Name || TBBorn.Text != bd.Born.ToString() || TBComment.Text != bd.Comment)
+            if (TBName.Text != bd.Name || TBBorn.Text != bd.Born.ToString("dd-MM-yyyy") || TBComment.Text != bd.Comment)
             {
                 // access to db
                 BDayDB bDayDB = new BDayDB();
@@ -62,7 +62,7 @@ namespace Birthday
 
         private void BTSaveNew_Click(object sender, EventArgs e)
         {
-            if (TBName.Text != bd.Name || TBBorn.Text != bd.Born.ToString() || TBComment.Text != bd.Comment)
+            if (TBName.Text != bd.Name || TBBorn.Text != bd.Born.ToString("dd-MM-yyyy") || TBComment.Text != bd.Comment)
             {
                 // access to db
                 BDayDB bDayDB = new BDayDB();

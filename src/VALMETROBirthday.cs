@@ -79,18 +79,20 @@ namespace Birthday
             {
                 var number = item.Born.AddYears(System.DateTime.Today.Year - item.Born.Year);
                 var today = System.DateTime.Today;
+                if (number < today) number = item.Born.AddYears(today.Year + 1 - item.Born.Year);
                 var difference = (number - today).Days;
 
-                // The window is measured in days to this year's birthday. A birthday earlier this
-                // year is skipped rather than counted toward next year.
+                // The window is measured in days to the next birthday. A birthday earlier this
+                // year counts toward next year's.
                 if (difference > Constants.ShowNumberODays) continue;
                 if (difference < 0) continue;
                 todaysHits.Add(item);
             }
 
             // The query sorted by full date including birth year, so this sort puts the nearest
-            // birthdays first whatever the year.
-            todaysHits = todaysHits.OrderBy(h => h.Born.Month).ThenBy(h => h.Born.Day).ToList();
+            // birthdays first whatever the year: this year's, then next year's.
+            todaysHits = todaysHits.OrderBy(h => h.Born.AddYears(System.DateTime.Today.Year - h.Born.Year) < System.DateTime.Today)
+                .ThenBy(h => h.Born.Month).ThenBy(h => h.Born.Day).ToList();
 
             var transformHits = TransformList(todaysHits);
 
@@ -108,6 +110,7 @@ namespace Birthday
             {
                 var number = h.Born.AddYears(System.DateTime.Today.Year - h.Born.Year);
                 var today = System.DateTime.Today;
+                if (number < today) number = h.Born.AddYears(today.Year + 1 - h.Born.Year);
                 var difference = (number - today).Days;
                 // The day count is shown as two characters: 7 gives "07" then " 7", 0 gives " 0",
                 // and 12 stays "12".
@@ -129,9 +132,9 @@ namespace Birthday
                     pil = "      ";
                 }
 
-                // Age is the plain year difference, which is the age reached on this year's
+                // Age is the plain year difference, which is the age reached on the coming
                 // birthday.
-                var aar = System.DateTime.Today.Year - h.Born.Year; 
+                var aar = number.Year - h.Born.Year; 
                 // Month names exist only for "da", "en" and "sv". Any other language code gives
                 // "".
                 var mname = SetMname(h.Born, Thread.CurrentThread.CurrentCulture.TwoLetterISOLanguageName);

@@ -65,6 +65,12 @@ namespace Birthday.Tests
                 edit => { ClickRow(edit, 0); edit.Close(); },
                 input => Enter(input, "Bert", born, "BTSave"));
             Assert.Contains("Bert", Lines(main)[0]);
+
+            // Save right after Save new, with nothing typed, adds no empty person.
+            Answer(() => Click(main, "editDataToolStripMenuItem"),
+                edit => { ClickRow(edit, 0); edit.Close(); },
+                input => { Field<Button>(input, "BTSaveNew").PerformClick(); Field<Button>(input, "BTSave").PerformClick(); });
+            Assert.Equal(new[] { "Bert", "Di" }, People().Select(p => p.Name));
             main.Dispose();
         }
 

@@ -39,6 +39,17 @@ namespace Birthday.Tests
             Assert.Contains(today.AddDays(10).Day + strings.ListText04
                 + System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.GetMonthName(today.AddDays(10).Month),
                 lines[2], StringComparison.OrdinalIgnoreCase);
+
+            // A birthday already passed this year counts toward next year's and comes last.
+            using (var db = new BDayDB()) db.SetConfig("ShowNumberODays", "365");
+            Answer(Program.Start, Ok);
+            main = Program.CreateMainWindow();
+            var last = Lines(main).Last();
+            main.Dispose();
+            var next = yesterday.AddYears(1);
+            Assert.StartsWith("      " + strings.ListText01 + (next - today).Days + " ", last);
+            Assert.Contains("Past", last);
+            Assert.Contains(strings.ListText05 + (next.Year - 2000).ToString().PadLeft(3), last);
         }
 
         [Fact]
