@@ -51,6 +51,7 @@ namespace Birthday
                 // Update db
                 bDayDB.BirthDays.Update(bd);
                 bDayDB.SaveChanges();
+                bDayDB.Dispose();
             }
             Close();
         }
@@ -72,6 +73,7 @@ namespace Birthday
                 // Update db
                 bDayDB.BirthDays.Update(bd);
                 bDayDB.SaveChanges();
+                bDayDB.Dispose();
             }
 
             // With Id 0, EF Core's Update tracks the entity as Added when the key is generated, so
@@ -98,6 +100,7 @@ namespace Birthday
             bDayDB.BirthDays.Attach(entity);
             bDayDB.BirthDays.Remove(entity);
             bDayDB.SaveChanges();
+            bDayDB.Dispose();
         
             Close();
         }

@@ -28,7 +28,9 @@ namespace Birthday
             prompt.Controls.Add(textLabel);
             prompt.AcceptButton = confirmation;
 
-            return prompt.ShowDialog() == DialogResult.OK ? textBox.Text : "";
+            var answer = prompt.ShowDialog() == DialogResult.OK ? textBox.Text : "";
+            prompt.Dispose();
+            return answer;
         }
     }
 }

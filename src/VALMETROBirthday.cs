@@ -321,6 +321,7 @@ namespace Birthday
 
             // SaveChanges also runs when no file was chosen, in which case nothing has been added.
             _db.SaveChanges();
+            _db.Dispose();
             FindTodaysHits(ref listBox1);
         }
 
