@@ -77,22 +77,19 @@ namespace Birthday
 
             foreach (var item in allListing)
             {
-                var number = item.Born.AddYears(System.DateTime.Today.Year - item.Born.Year);
+                var number = NextBirthday(item.Born);
                 var today = System.DateTime.Today;
-                if (number < today) number = item.Born.AddYears(today.Year + 1 - item.Born.Year);
                 var difference = (number - today).Days;
 
                 // The window is measured in days to the next birthday. A birthday earlier this
                 // year counts toward next year's.
                 if (difference > Constants.ShowNumberODays) continue;
-                if (difference < 0) continue;
                 todaysHits.Add(item);
             }
 
             // The query sorted by full date including birth year, so this sort puts the nearest
-            // birthdays first whatever the year: this year's, then next year's.
-            todaysHits = todaysHits.OrderBy(h => h.Born.AddYears(System.DateTime.Today.Year - h.Born.Year) < System.DateTime.Today)
-                .ThenBy(h => h.Born.Month).ThenBy(h => h.Born.Day).ToList();
+            // birthdays first whatever the year: by the coming birthday, then by month and day.
+            todaysHits = todaysHits.OrderBy(h => NextBirthday(h.Born)).ThenBy(h => h.Born.Month).ThenBy(h => h.Born.Day).ToList();
 
             var transformHits = TransformList(todaysHits);
 
@@ -103,14 +100,22 @@ namespace Birthday
             ListBox1.SelectionMode = SelectionMode.None;
         }
 
+        /// <summary>
+        /// This year's birthday, or next year's when this year's has passed.
+        /// </summary>
+        private static DateTime NextBirthday(DateTime born)
+        {
+            var number = born.AddYears(System.DateTime.Today.Year - born.Year);
+            return number < System.DateTime.Today ? born.AddYears(System.DateTime.Today.Year + 1 - born.Year) : number;
+        }
+
         private static List<string> TransformList(List<BDay> hits)
         {
             var transList = new List<string>();
             foreach (BDay h in hits)
             {
-                var number = h.Born.AddYears(System.DateTime.Today.Year - h.Born.Year);
+                var number = NextBirthday(h.Born);
                 var today = System.DateTime.Today;
-                if (number < today) number = h.Born.AddYears(today.Year + 1 - h.Born.Year);
                 var difference = (number - today).Days;
                 // The day count is shown as two characters: 7 gives "07" then " 7", 0 gives " 0",
                 // and 12 stays "12".
