@@ -77,9 +77,9 @@ namespace Birthday
 
             foreach (var item in allListing)
             {
-                var number = NextBirthday(item.Born);
+                var nextBirthday = NextBirthday(item.Born);
                 var today = System.DateTime.Today;
-                var difference = (number - today).Days;
+                var difference = (nextBirthday - today).Days;
 
                 // The window is measured in days to the next birthday. A birthday earlier this
                 // year counts toward next year's.
@@ -105,8 +105,8 @@ namespace Birthday
         /// </summary>
         private static DateTime NextBirthday(DateTime born)
         {
-            var number = born.AddYears(System.DateTime.Today.Year - born.Year);
-            return number < System.DateTime.Today ? born.AddYears(System.DateTime.Today.Year + 1 - born.Year) : number;
+            var thisYears = born.AddYears(System.DateTime.Today.Year - born.Year);
+            return thisYears < System.DateTime.Today ? born.AddYears(System.DateTime.Today.Year + 1 - born.Year) : thisYears;
         }
 
         private static List<string> TransformList(List<BDay> hits)
@@ -114,15 +114,15 @@ namespace Birthday
             var transList = new List<string>();
             foreach (BDay h in hits)
             {
-                var number = NextBirthday(h.Born);
+                var nextBirthday = NextBirthday(h.Born);
                 var today = System.DateTime.Today;
-                var difference = (number - today).Days;
+                var difference = (nextBirthday - today).Days;
                 // The day count is shown as two characters: 7 gives "07" then " 7", 0 gives " 0",
                 // and 12 stays "12".
-                var numi = string.Format("{0:00}", difference);
+                var days = string.Format("{0:00}", difference);
                 if (difference < 10)
                 {
-                    numi = " " + numi.Substring(1);
+                    days = " " + days.Substring(1);
                 }
 
                 string pil;
@@ -139,7 +139,7 @@ namespace Birthday
 
                 // Age is the plain year difference, which is the age reached on the coming
                 // birthday.
-                var aar = number.Year - h.Born.Year; 
+                var aar = nextBirthday.Year - h.Born.Year; 
                 // Month names exist only for "da", "en" and "sv". Any other language code gives
                 // "".
                 var mname = SetMname(h.Born, Thread.CurrentThread.CurrentCulture.TwoLetterISOLanguageName);
@@ -154,14 +154,14 @@ namespace Birthday
                 else
                     bem = "";
                 // The day is right-aligned to two characters, so 5 gives " 5".
-                string strngs2 = string.Format("{0,2}", Convert.ToString(h.Born.Day));
+                string day = string.Format("{0,2}", Convert.ToString(h.Born.Day));
                 // PadRight(5) applies only to the ")" literal, adding four spaces after it.
-                var strngs3 = strings.ListText02 + " (" + strngs2 + strings.ListText04 + mname + ")".PadRight(5);
+                var dateText = strings.ListText02 + " (" + day + strings.ListText04 + mname + ")".PadRight(5);
                 var name = h.Name.ToFixedString(30);
-                var strngs1 = strings.ListText01 + numi +" "+ strngs3.ToFixedString(20)+"  " + name + strings.ListText05 + aar.ToString().PadLeft(3) + strings.ListText06.PadRight(4) + bem;
-                var strngs = pil + strngs1.ToFixedString(105);
+                var text = strings.ListText01 + days +" "+ dateText.ToFixedString(20)+"  " + name + strings.ListText05 + aar.ToString().PadLeft(3) + strings.ListText06.PadRight(4) + bem;
+                var line = pil + text.ToFixedString(105);
 
-                transList.Add(strngs);
+                transList.Add(line);
             }
             // With no hits the list gets a single placeholder line instead of staying blank.
             if (hits.Count() == 0)
