@@ -376,13 +376,13 @@ namespace Birthday
         private void ExportCSVFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Constants.ShutDownDelay = 0;
-            var source = _db.BirthDays.Select(b => b);
-            string value = Prompt.ShowDialog(strings.FileName, strings.ExportCSVFile);
-            if (value != "")
+            var source = _db.BirthDays;
+            string fileName = Prompt.ShowDialog(strings.FileName, strings.ExportCSVFile);
+            if (fileName != "")
             {
                 // AppendText adds to an existing file instead of replacing it, and creates the
                 // file if it is missing.
-                using (StreamWriter outputFile = File.AppendText(value)) // value  = filename
+                using (StreamWriter outputFile = File.AppendText(fileName))
                 {
                     foreach (var s in source)
                     {
