@@ -358,7 +358,7 @@ namespace Birthday
             Application.Exit();
         }
 
-        private void EditDataToolStripMenuItem_Click_1(object sender, EventArgs e)
+        private void EditDataToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Constants.ShutDownDelay = 0; 
             Form f = new EditData();
@@ -563,7 +563,7 @@ namespace Birthday
             // 
             resources.ApplyResources(this.editDataToolStripMenuItem, "editDataToolStripMenuItem");
             this.editDataToolStripMenuItem.Name = "editDataToolStripMenuItem";
-            this.editDataToolStripMenuItem.Click += new EventHandler(this.EditDataToolStripMenuItem_Click_1);
+            this.editDataToolStripMenuItem.Click += new EventHandler(this.EditDataToolStripMenuItem_Click);
             // 
             // importCSVFileToolStripMenuItem
             // 
