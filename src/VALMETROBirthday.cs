@@ -482,19 +482,19 @@ namespace Birthday
                     , MessageBoxButtons.OKCancel, MessageBoxIcon.Information).Equals(DialogResult.OK))
             {
                 // Stub entities carrying only Id let a second context delete by key.
-                var todaysHits = new List<BDay>();
+                var stubs = new List<BDay>();
                 var allList = _db.BirthDays.OrderBy(b => b.Born).ThenBy(b => b.Name);
                 foreach (var all in allList)
                 {
                     var bday=new BDay();
                     bday.Id = all.Id;
-                    todaysHits.Add(bday);
+                    stubs.Add(bday);
                 }
 
-                BDayDB _db1 = new BDayDB();
-                _db1.BirthDays.RemoveRange(todaysHits);
-                _db1.SaveChanges();
-                _db1.Dispose();
+                BDayDB db = new BDayDB();
+                db.BirthDays.RemoveRange(stubs);
+                db.SaveChanges();
+                db.Dispose();
                 FindTodaysHits(ref listBox1);
             }
 
