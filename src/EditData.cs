@@ -82,10 +82,10 @@ namespace Birthday
 
         private void DataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            var bday = new BDay();
+            BDay bday;
             if (Constants.NoHits)
             {
-                bday = new BDay(strings.PersonName, System.DateTime.Today, "");
+                bday = new BDay(strings.PersonName, DateTime.Today, "");
             }
             else
             {
@@ -93,7 +93,7 @@ namespace Birthday
                 // Header clicks report RowIndex -1 and are ignored.
                 if (rowIndex < 0)
                     return;
-                var row = (dataGridView1.Rows[rowIndex]);
+                var row = dataGridView1.Rows[rowIndex];
                 bday = row.DataBoundItem as BDay;
             }
 

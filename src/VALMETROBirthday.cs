@@ -78,7 +78,7 @@ namespace Birthday
             foreach (var item in allListing)
             {
                 var nextBirthday = NextBirthday(item.Born);
-                var today = System.DateTime.Today;
+                var today = DateTime.Today;
                 var difference = (nextBirthday - today).Days;
 
                 // The window is measured in days to the next birthday. A birthday earlier this
@@ -105,8 +105,8 @@ namespace Birthday
         /// </summary>
         private static DateTime NextBirthday(DateTime born)
         {
-            var thisYears = born.AddYears(System.DateTime.Today.Year - born.Year);
-            return thisYears < System.DateTime.Today ? born.AddYears(System.DateTime.Today.Year + 1 - born.Year) : thisYears;
+            var thisYears = born.AddYears(DateTime.Today.Year - born.Year);
+            return thisYears < DateTime.Today ? born.AddYears(DateTime.Today.Year + 1 - born.Year) : thisYears;
         }
 
         private static List<string> TransformList(List<BDay> hits)
@@ -115,7 +115,7 @@ namespace Birthday
             foreach (BDay h in hits)
             {
                 var nextBirthday = NextBirthday(h.Born);
-                var today = System.DateTime.Today;
+                var today = DateTime.Today;
                 var difference = (nextBirthday - today).Days;
                 // The day count is shown as two characters: 7 gives "07" then " 7", 0 gives " 0",
                 // and 12 stays "12".
