@@ -25,10 +25,10 @@ namespace Birthday
             if (width < 0)
                 width = 0;
             Location = new Point(width, 200);
-            LoadData(ref dataGridView1);
-            SetColumns(ref dataGridView1);
+            LoadData(dataGridView1);
+            SetColumns(dataGridView1);
             // Mono's grid generates its columns again when the form loads, so they are set again.
-            Load += (sender, e) => SetColumns(ref dataGridView1);
+            Load += (sender, e) => SetColumns(dataGridView1);
             // With an empty table there is no row to click, so the input dialog opens at once with
             // a placeholder person.
             if (Constants.NoHits)
@@ -41,7 +41,7 @@ namespace Birthday
         /// These column names come from the bound BDay properties, since the grid generates its
         /// columns from the list.
         /// </summary>
-        private void SetColumns(ref DataGridView dataGrid)
+        private void SetColumns(DataGridView dataGrid)
         {
             dataGrid.Columns["Id"].Visible = false;
             dataGrid.Columns["Name"].Width = 200;
@@ -54,7 +54,7 @@ namespace Birthday
 
         static readonly BDayDB _db = new BDayDB();
 
-        private void LoadData(ref DataGridView dataGrid)
+        private void LoadData(DataGridView dataGrid)
         {
             // This local context hides the static field, so each reload reads fresh rows and the
             // context is disposed after copying.
@@ -102,8 +102,8 @@ namespace Birthday
             // The grid is rebound after the dialog, and SetColumns must run after every LoadData
             // because the columns are regenerated.
             dataGridView1.DataSource = null;
-            LoadData(ref dataGridView1);
-            SetColumns(ref dataGridView1);
+            LoadData(dataGridView1);
+            SetColumns(dataGridView1);
         }
 
         protected override void Dispose(bool disposing)

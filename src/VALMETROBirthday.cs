@@ -52,7 +52,7 @@ namespace Birthday
                 cSVFileFormatToolStripMenuItem.Enabled = false;
                 exportCSVFileToolStripMenuItem.Enabled = false;
             }
-            FindTodaysHits(ref listBox1);
+            FindTodaysHits(listBox1);
         }
 
         /// <summary>
@@ -61,7 +61,7 @@ namespace Birthday
         /// </summary>
         static readonly BDayDB _db = new BDayDB();
 
-        private static void FindTodaysHits(ref ListBox ListBox1)
+        private static void FindTodaysHits(ListBox listBox)
         {
             var todaysHits = new List<BDay>();
             // NoHits stays true only when the table is empty. EditData reads it to open the input
@@ -95,9 +95,9 @@ namespace Birthday
 
             // Mono's ListBox selects an item when its DataSource is set, which SelectionMode.None
             // refuses, so the list is bound with selection allowed for that moment.
-            ListBox1.SelectionMode = SelectionMode.One;
-            ListBox1.DataSource = transformHits;
-            ListBox1.SelectionMode = SelectionMode.None;
+            listBox.SelectionMode = SelectionMode.One;
+            listBox.DataSource = transformHits;
+            listBox.SelectionMode = SelectionMode.None;
         }
 
         /// <summary>
@@ -327,7 +327,7 @@ namespace Birthday
             // SaveChanges also runs when no file was chosen, in which case nothing has been added.
             _db.SaveChanges();
             _db.Dispose();
-            FindTodaysHits(ref listBox1);
+            FindTodaysHits(listBox1);
         }
 
         private void CSVFileFormatToolStripMenuItem_Click(object sender, EventArgs e)
@@ -363,7 +363,7 @@ namespace Birthday
             Constants.ShutDownDelay = 0; 
             Form f = new EditData();
             f.ShowDialog();
-            FindTodaysHits(ref listBox1);
+            FindTodaysHits(listBox1);
         }
 
         private void AboutToolStripMenuItem_Click(object sender, EventArgs e)
@@ -495,7 +495,7 @@ namespace Birthday
                 db.BirthDays.RemoveRange(stubs);
                 db.SaveChanges();
                 db.Dispose();
-                FindTodaysHits(ref listBox1);
+                FindTodaysHits(listBox1);
             }
 
         }
